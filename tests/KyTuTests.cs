@@ -12,7 +12,17 @@ namespace RenviRex.Tests
             Assert.False(KyTu.checkINPUT_KEY("a'or'1=1"));
             Assert.False(KyTu.checkINPUT_KEY("MH 001"));
             Assert.False(KyTu.checkINPUT_KEY("MÃHÀNG"));
+            Assert.True(KyTu.isSPACE("MH 001"));
             Assert.Equal("a b c", KyTu.cutSPACE("a    b  c"));
+        }
+
+        [Fact]
+        public void CheckInputErr_TuBiTuChoi()
+        {
+            foreach (string s in new string[] { "=", "'", "union", @"\", "/", "{", "}", ">", "<", "script", "#",
+                "delete from HangHoa", "update", "insert" })
+                Assert.True(KyTu.checkInputErr(s), s);
+            Assert.False(KyTu.checkInputErr("MH001"));
         }
 
         [Fact]

@@ -27,7 +27,7 @@ namespace RenviRex
             bool isErr = false;
             if (str.Contains("=") || str.Contains("'") || str.Contains("union") || str.Contains(@"\") || str.Contains("/")
                 || str.Contains("{") || str.Contains("}") || str.Contains(">") || str.Contains("<") || str.Contains("script")
-                || str.Contains("{") || str.Contains("#") || str.Contains("}") || str.Contains("detete") || str.Contains("update")
+                || str.Contains("{") || str.Contains("#") || str.Contains("}") || str.Contains("delete") || str.Contains("update")
                 || str.Contains("insert") || str.Contains("update"))
                 isErr = true;
 

@@ -337,7 +337,7 @@ namespace RenviRex
             {
                 biendoc = biendoc.Substring(0, biendoc.Length - strKhong_DONG.Length - 1);//cat chuoi
             }
-            if (biendoc.Contains(strKhong_NGHIN))
+            if (biendoc.EndsWith(strKhong_NGHIN + " "))
             {
                 biendoc = biendoc.Substring(0, biendoc.Length - strKhong_NGHIN.Length - 1);//cat chuoi
             }
