@@ -4,7 +4,7 @@ namespace RenviRex
 {
     public class TiengViet
     {
-        public static string strCoDau = "àáạảãâầấậẩẫăằắặẳẵèéẹẻẽêềếệểễìíịỉĩòóọỏõôồốộổỗơờớợởỡùúụủũưừứựửữỳýỵỷỹđ";
+        private static string strCoDau = "àáạảãâầấậẩẫăằắặẳẵèéẹẻẽêềếệểễìíịỉĩòóọỏõôồốộổỗơờớợởỡùúụủũưừứựửữỳýỵỷỹđ";
 
         /// <summary>
         /// Kiểm tra chuỗi có chứa chữ có dấu tiếng việt (kể cả chữ hoa) hay ko ?
