@@ -12,11 +12,13 @@ namespace RenviRex.Tests
     {
         private readonly string thuMucCu = Directory.GetCurrentDirectory();
         private readonly string thuMuc = Path.Combine(Path.GetTempPath(), "RenviRex" + Guid.NewGuid().ToString("N"));
+        private readonly string thuMucKhac;
 
         public ConfigTests()
         {
             Directory.CreateDirectory(thuMuc);
             Directory.SetCurrentDirectory(thuMuc);
+            thuMucKhac = Directory.CreateDirectory(Path.Combine(thuMuc, "khac")).FullName;
         }
 
         public void Dispose()
@@ -70,7 +72,7 @@ namespace RenviRex.Tests
         {
             ConfigChung.Dong1 = "Cửa hàng A"; ConfigChung.Dong2 = "Hà Nội"; ConfigChung.LinkAnh = "logo.png";
             ConfigChung.CanhChinhAnh = 2; ConfigChung.HienThi = true; ConfigChung.MauChu = -16777216;
-            ConfigChung.SetThongTin(thuMuc);
+            ConfigChung.SetThongTin(thuMucKhac);
             ConfigChung.Dong1 = ConfigChung.Dong2 = ConfigChung.LinkAnh = null;
             ConfigChung.CanhChinhAnh = ConfigChung.MauChu = 0; ConfigChung.HienThi = false;
             ConfigChung.GetThongTin();
@@ -84,7 +86,7 @@ namespace RenviRex.Tests
             ConfigGiaoDienHoaDonGTGT.Ten1 = "T1"; ConfigGiaoDienHoaDonGTGT.Ten2 = "T2"; ConfigGiaoDienHoaDonGTGT.DuongDanHinhLogo = "logo.png";
             ConfigGiaoDienHoaDonGTGT.DuongDanHinhNenHoaDon = "nen.png"; ConfigGiaoDienHoaDonGTGT.KyHieuHoaDon = "AA/24E";
             ConfigGiaoDienHoaDonGTGT.MauSoHoaDon = "01GTKT";
-            ConfigGiaoDienHoaDonGTGT.SetThongTin(thuMuc);
+            ConfigGiaoDienHoaDonGTGT.SetThongTin(thuMucKhac);
             ConfigGiaoDienHoaDonGTGT.Ten1 = ConfigGiaoDienHoaDonGTGT.Ten2 = ConfigGiaoDienHoaDonGTGT.DuongDanHinhLogo = null;
             ConfigGiaoDienHoaDonGTGT.DuongDanHinhNenHoaDon = ConfigGiaoDienHoaDonGTGT.KyHieuHoaDon = ConfigGiaoDienHoaDonGTGT.MauSoHoaDon = null;
             ConfigGiaoDienHoaDonGTGT.GetThongTin();
@@ -119,7 +121,7 @@ namespace RenviRex.Tests
         public void ConfigNguoiLap_LuuDoc()
         {
             ConfigNguoiLap.Ten1 = "Người lập"; ConfigNguoiLap.Ten2 = "Nguyễn Văn A";
-            ConfigNguoiLap.SetThongTin(thuMuc);
+            ConfigNguoiLap.SetThongTin(thuMucKhac);
             ConfigNguoiLap.Ten1 = ConfigNguoiLap.Ten2 = null;
             ConfigNguoiLap.GetThongTin();
             Assert.Equal(new object[] { "Người lập", "Nguyễn Văn A" }, new object[] { ConfigNguoiLap.Ten1, ConfigNguoiLap.Ten2 });
@@ -149,6 +151,9 @@ namespace RenviRex.Tests
         [Fact]
         public void Config_KhiChuaCoFile()
         {
+            //các lớp lưu vào thư mục thì đọc lại file đã lưu gần nhất: đưa file đó về thư mục hiện tại rồi xóa
+            ConfigChung.SetThongTin(thuMuc); ConfigGiaoDienHoaDonGTGT.SetThongTin(thuMuc); ConfigNguoiLap.SetThongTin(thuMuc);
+            foreach (string f in Directory.GetFiles(thuMuc)) File.Delete(f);
             Assert.Equal("GiaoDienMatDinh", ConfigGiaoDien.GetGiaoDien());
             Assert.Equal("", ConfigMayInMacDinh.Get());
             Assert.Equal("admin", ConfigUserMacDinh.Get());

@@ -14,6 +14,7 @@ namespace RenviRex.Tests
             Assert.Equal("Một triệu không trăm nghìn năm trăm đồng", DocSo.getDocSo("1000500"));
             Assert.Equal("Hai triệu không trăm nghìn không trăm lẻ một đồng", DocSo.getDocSo("2000001"));
             Assert.Equal("Hai mươi lăm USD", DocSo.getDocSo("25", "USD"));
+            Assert.Equal("Một nghìn hai trăm ba mươi bốn USD", DocSo.getDocSo("1234", "USD"));
             Assert.Equal("Ba mươi sáu phẩy mười lăm đồng", DocSo.getDocSo_SoLe("36.15", "đồng", "."));
         }
 
@@ -29,6 +30,7 @@ namespace RenviRex.Tests
             Assert.Equal("Một trăm lẻ năm đồng", DocSo.getDocSo("105"));
             Assert.Equal("Một nghìn đồng", DocSo.getDocSo("001000"));
             Assert.Equal("Ba mươi sáu đồng", DocSo.getDocSo_SoLe("36", "đồng", "."));
+            Assert.Equal("Ba mươi sáu phẩy không năm đồng", DocSo.getDocSo_SoLe("36.05", "đồng", "."));
         }
 
         [Fact]
@@ -36,6 +38,7 @@ namespace RenviRex.Tests
         {
             Assert.Equal(844000, DocSo.lamChanSoTien(844120));
             Assert.Equal(844500, DocSo.lamChanSoTien(844550));
+            Assert.Equal(844000, DocSo.lamChanSoTien(844120.5));
         }
 
         [Fact]

@@ -54,6 +54,7 @@ namespace RenviRex.Tests
             Assert.Equal(3, DataTableHelper.Find_DataTable(dt, "Loai", "B", false).Rows.Count);
             Assert.True(DataTableHelper.CheckExits_Value(dt, "MaHang", "O'Neil", false));
             Assert.False(DataTableHelper.CheckExits_Value(dt, "MaHang", "MH99", false));
+            Assert.Equal(4, dt.DefaultView.Count);
             Assert.False(DataTableHelper.IsChange(dt));
             dt.Rows[0]["Loai"] = "C";
             Assert.True(DataTableHelper.IsChange(dt));

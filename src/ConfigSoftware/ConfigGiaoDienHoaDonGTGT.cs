@@ -10,6 +10,8 @@ namespace RenviRex
     {
         public static string strCauLuuThanhCong = "Đã lưu thành công thông tin giao diện hóa đơn.";
         private static string NameFile = "giaodienhoadon.txt";
+        //file đã lưu gần nhất, để đọc lại đúng chỗ đã lưu
+        private static string FileDaLuu = NameFile;
 
         private static string _Ten1;
         public static string Ten1
@@ -65,7 +67,8 @@ namespace RenviRex
         /// </summary>
         public static void SetThongTin(string path)
         {
-            TextWriter fw = new StreamWriter(path + "//" + NameFile);
+            FileDaLuu = path + "//" + NameFile;
+            TextWriter fw = new StreamWriter(FileDaLuu);
             string s = Ten1 + ";" + Ten2 + ";" + DuongDanHinhLogo + ";" + DuongDanHinhNenHoaDon + ";" + KyHieuHoaDon + ";" + MauSoHoaDon;
             fw.Write(s);
             fw.Close();
@@ -75,7 +78,7 @@ namespace RenviRex
         {
             try
             {
-                TextReader fr = new StreamReader(NameFile);
+                TextReader fr = new StreamReader(FileDaLuu);
                 string s = fr.ReadLine();
                 fr.Close();
                 Ten1 = s.Split(';')[0];
@@ -88,7 +91,7 @@ namespace RenviRex
             catch
             {
                 //nếu file chưa tồn tại
-                TextWriter fw = new StreamWriter(NameFile);
+                TextWriter fw = new StreamWriter(FileDaLuu);
                 fw.Close();
             }
         }

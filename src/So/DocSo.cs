@@ -63,6 +63,7 @@ namespace RenviRex
         {
             try
             {
+                soTien = Math.Truncate(soTien);
                 String str = soTien.ToString().Substring(0, soTien.ToString().Length - 3);
                 String str2 = soTien.ToString().Substring(soTien.ToString().Length - 3);
                 if (Convert.ToDouble(str2) < 500)
@@ -132,7 +133,7 @@ namespace RenviRex
                         break;
                 }
             }
-            Rs = Rs.Trim();
+            Rs = Rs.Replace("đồng", loaiTienTe).Trim();
             if (!Rs.Contains(loaiTienTe))
                 Rs = Rs + " " + loaiTienTe;
             string str = Rs.Substring(0, 1).ToUpper();
@@ -171,9 +172,11 @@ namespace RenviRex
             Rs = Rs.Substring(0, Rs.Length - 5);
             if (pha2.Length > 0)
             {
+                //số 0 đứng đầu phần lẻ vẫn đọc: 05 => không năm
+                String soKhong = System.Text.RegularExpressions.Regex.Match(pha2, "^0+(?=[1-9])").Value.Replace("0", "không ");
                 pha2 = getDocSo(pha2);
                 pha2 = pha2.Substring(0, pha2.Length - 5);
-                Rs = Rs + " phẩy " + pha2.ToLower();
+                Rs = Rs + " phẩy " + soKhong + pha2.ToLower();
             }
             if (!Rs.Contains(loaiTienTe))
                 Rs = Rs + " " + loaiTienTe;

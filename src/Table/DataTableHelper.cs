@@ -103,7 +103,7 @@ namespace RenviRex
                 qutchar = "'";
                 ValueFind = (ValueFind ?? string.Empty).Replace("'", "''");
             }
-            DataView dv = (DataView)dt.DefaultView;
+            DataView dv = new DataView(dt);
             dv.RowFilter = Field_Find + "=" + qutchar + ValueFind + qutchar;
             return dv.ToTable();
         }
@@ -119,7 +119,7 @@ namespace RenviRex
                 qutchar = "'";
                 ValueFind = (ValueFind ?? string.Empty).Replace("'", "''");
             }
-            DataView dv = (DataView)dt.DefaultView;
+            DataView dv = new DataView(dt);
             dv.RowFilter = Field_Find + "=" + qutchar + ValueFind + qutchar;
             if (dv.Count == 0)
                 return false;

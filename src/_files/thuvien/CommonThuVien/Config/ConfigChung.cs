@@ -9,6 +9,8 @@ namespace RenviRex
 	public class ConfigChung
 	{
         private static string NameFile = "infoChung.txt";
+        //file đã lưu gần nhất, để đọc lại đúng chỗ đã lưu
+        private static string FileDaLuu = NameFile;
         public static string strCauLuuThanhCong = "Đã lưu thành công cấu hình chung cho phần mềm.";
 
         #region param
@@ -57,7 +59,8 @@ namespace RenviRex
 
         public static void SetThongTin(string path)
         {
-            TextWriter tw = new StreamWriter(path + "//" + NameFile);
+            FileDaLuu = path + "//" + NameFile;
+            TextWriter tw = new StreamWriter(FileDaLuu);
             String line = Dong1 + ";" + Dong2 + ";" + LinkAnh + ";" + CanhChinhAnh + ";" + HienThi + ";" + MauChu;        
             tw.Write(line);
             tw.Close();
@@ -67,7 +70,7 @@ namespace RenviRex
         {
             try
             {
-                TextReader tr = new StreamReader(NameFile);
+                TextReader tr = new StreamReader(FileDaLuu);
                 String line = tr.ReadLine();
                 tr.Close();
 
@@ -83,7 +86,7 @@ namespace RenviRex
             }
             catch 
             {
-                TextWriter tw = new StreamWriter(NameFile);
+                TextWriter tw = new StreamWriter(FileDaLuu);
                 tw.Close();
             }
         }

@@ -6,6 +6,8 @@ namespace RenviRex
 	public class ConfigNguoiLap
 	{
         private static string NameFile = "nguoiLap.txt";
+        //file đã lưu gần nhất, để đọc lại đúng chỗ đã lưu
+        private static string FileDaLuu = NameFile;
         public static string strCauLuuThanhCong = "Đã lưu thành công thông tin người lập hóa đơn.";
         private static string _ten1;
         public static string Ten1
@@ -22,7 +24,8 @@ namespace RenviRex
         }
         public static void SetThongTin(string path)
         {
-            TextWriter tw = new StreamWriter(path + "//" + NameFile);
+            FileDaLuu = path + "//" + NameFile;
+            TextWriter tw = new StreamWriter(FileDaLuu);
             String line = Ten1 + ";" + Ten2 ;
             tw.Write(line);
             tw.Close();
@@ -32,7 +35,7 @@ namespace RenviRex
         {
             try
             {
-                TextReader tr = new StreamReader(NameFile);
+                TextReader tr = new StreamReader(FileDaLuu);
                 String line = tr.ReadLine();
                 tr.Close();
 
@@ -41,7 +44,7 @@ namespace RenviRex
             }
             catch
             {
-                TextWriter tw = new StreamWriter(NameFile);
+                TextWriter tw = new StreamWriter(FileDaLuu);
                 tw.Close();
             }
         }
