@@ -75,8 +75,7 @@ namespace RenviRex
         {
             try
             {
-                DateTime ret = new DateTime(date.Year, date.Month, date.Day, time.Hour, time.Minute, time.Second);
-                return ret;
+                return new DateTime(date.Year, date.Month, date.Day, time.Hour, time.Minute, time.Second);
             }
             catch
             {

@@ -16,8 +16,7 @@ namespace RenviRex
         public Image byteArrayToImage(byte[] byteArrayIn)
         {
             System.IO.MemoryStream ms = new System.IO.MemoryStream(byteArrayIn);
-            Image returnImage = Image.FromStream(ms);
-            return returnImage;
+            return Image.FromStream(ms);
         }
     }
 }

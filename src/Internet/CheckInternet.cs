@@ -6,7 +6,7 @@ namespace RenviRex
         {
             try
             {
-                System.Net.IPHostEntry hostEntry = System.Net.Dns.GetHostByName("www.google.com");
+                System.Net.Dns.GetHostByName("www.google.com");
                 return (true);
             }
             catch

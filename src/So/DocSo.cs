@@ -70,8 +70,7 @@ namespace RenviRex
                     str2 = "000";
                 else
                     str2 = "500";
-                String str3 = str + str2;
-                return Convert.ToDouble(str3);
+                return Convert.ToDouble(str + str2);
             }
             catch
             {

@@ -45,7 +45,6 @@ namespace RenviRex
 
         public string TaoFormatDinhDangSo(Int32 soLe, Char kytuCach, Char kytuSoLe)
         {
-            string ret;
             string str = "#" + kytuCach + "#";
             if (soLe == 0)
                 return str;
@@ -55,8 +54,7 @@ namespace RenviRex
             {
                 str += "#";
             }
-            ret = str;
-            return ret;
+            return str;
         }
 
         /// <summary>
