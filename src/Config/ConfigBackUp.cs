@@ -10,18 +10,18 @@ namespace RenviRex
 	{
         private static string NameFile = "BackUpDL.txt";
 
-        private static string _dong1;
+        private static string _path1;
         public static string Path1
         {
-            get { return _dong1; }
-            set { _dong1 = value; }
+            get { return _path1; }
+            set { _path1 = value; }
         }
 
-        private static string _dong2;
+        private static string _path2;
         public static string Path2
         {
-            get { return _dong2; }
-            set { _dong2 = value; }
+            get { return _path2; }
+            set { _path2 = value; }
         }
 
         private static bool _tuDongBackup;
